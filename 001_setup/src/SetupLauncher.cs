@@ -24,15 +24,16 @@ namespace setup
 
 			if(appMgrPath != null)
 			{
-				// Paths are quoted so folders containing spaces reach the manager as one argument.
-				Process p = Process.Start(string.Format("\"{0}\"", appMgrPath), opennetcfPath == null ? "" : string.Format("\"{0}\"", opennetcfPath));
+				// The .ini paths are quoted so folders containing spaces reach the manager as one
+				// argument; the manager's own path is the file name and is passed as it is.
+				Process p = Process.Start(appMgrPath, opennetcfPath == null ? "" : string.Format("\"{0}\"", opennetcfPath));
 
 				//wait for the app manager to finish
 				do{}while(!p.HasExited);
 
 				// This starts only after the first manager process has exited, so the packages
 				// install in order.
-				Process.Start(string.Format("\"{0}\"", appMgrPath), zalreDexPath == null ? "" : string.Format("\"{0}\"", zalreDexPath));
+				Process.Start(appMgrPath, zalreDexPath == null ? "" : string.Format("\"{0}\"", zalreDexPath));
 			}
 			else
 			{
