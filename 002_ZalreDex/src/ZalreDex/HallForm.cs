@@ -34,7 +34,9 @@ namespace ZalreDex
 			this.hScrollBar1.Top = this.ClientSize.Height-this.hScrollBar1.Height;
 			this.hScrollBar1.Width= this.ClientSize.Width - this.vScrollBar1.Width;
 			this.hScrollBar1.Minimum = 0;
-			this.hScrollBar1.Maximum  = this.panel1.Width - this.ClientSize.Width - this.vScrollBar1.Width;
+			// Like vScrollBar1's, the range leaves room for a Value that dragging a bar left between
+			// two steps.
+			this.hScrollBar1.Maximum  = this.panel1.Width - this.ClientSize.Width - this.vScrollBar1.Width+5;
 			// Bar units per key press: the bar range divided by the number of panelStep moves the
 			// panel can make.
 			int num = (this.panel1.Height - this.ClientSize.Height)/this.panelStep;
@@ -105,7 +107,7 @@ namespace ZalreDex
 			// 
 			// HallForm
 			// 
-			this.ClientSize = new System.Drawing.Size(650, 456);
+			this.ClientSize = new System.Drawing.Size(240, 268);
 			this.Controls.Add(this.vScrollBar1);
 			this.Controls.Add(this.hScrollBar1);
 			this.Controls.Add(this.panel1);
@@ -152,12 +154,27 @@ namespace ZalreDex
 				
 					break;
 				case (int)System.Windows.Forms.Keys.Right:	//right
-					if(this.panel1.Left >= -this.panel1.Width+this.ClientSize.Width+this.panelStep){
+					// The vertical bar covers the plan's right edge, as in hScrollBar1.Maximum.
+					if(this.panel1.Left >= -this.panel1.Width+this.ClientSize.Width+this.vScrollBar1.Width+this.panelStep){
 						this.panel1.Left -= this.panelStep;
 						this.hScrollBar1.Value += this.hscrollBarStep;
 					}
 					break;
 			}
+		}
+
+		/// <summary>
+		/// Windows Forms would move the focus with the arrow keys before KeyDown; on the device they
+		/// reach the form and move the plan.
+		/// </summary>
+		protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, System.Windows.Forms.Keys keyData)
+		{
+			if(keyData < System.Windows.Forms.Keys.Left || keyData > System.Windows.Forms.Keys.Down)
+			{
+				return base.ProcessCmdKey(ref msg, keyData);
+			}
+			this.OnKeyDown(new System.Windows.Forms.KeyEventArgs(keyData));
+			return true;
 		}
 
 		private void vScrollBar1_ValueChanged(object sender, System.EventArgs e)
