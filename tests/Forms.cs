@@ -43,7 +43,7 @@ namespace Tests
 				Message msg = Message.Create(focused.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
 				if(!focused.PreProcessMessage(ref msg))
 				{
-					typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(focused, new object[] { new KeyEventArgs(key) });
+					typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(focused, new object[] { msg });
 				}
 			}
 		}

@@ -287,6 +287,20 @@ namespace NorvoRo
 		}
 
 		/// <summary>
+		/// Windows Forms would move the focus with the arrow keys before KeyDown; on the device they
+		/// reach the form, as its only way to page and scroll.
+		/// </summary>
+		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+		{
+			if(keyData < Keys.Left || keyData > Keys.Down)
+			{
+				return base.ProcessCmdKey(ref msg, keyData);
+			}
+			this.OnKeyDown(new KeyEventArgs(keyData));
+			return true;
+		}
+
+		/// <summary>
 		/// 重新读取讲师信息用来显示
 		/// </summary>
 		private void resetContent()
