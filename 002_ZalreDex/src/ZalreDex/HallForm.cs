@@ -34,8 +34,8 @@ namespace ZalreDex
 			this.hScrollBar1.Top = this.ClientSize.Height-this.hScrollBar1.Height;
 			this.hScrollBar1.Width= this.ClientSize.Width - this.vScrollBar1.Width;
 			this.hScrollBar1.Minimum = 0;
-			// Like vScrollBar1's, the range leaves room for a Value that dragging a bar left between
-			// two steps.
+			// Like vScrollBar1's, the range leaves room for a dragged Value that lies between two
+			// steps, which the arrow keys then add their steps to.
 			this.hScrollBar1.Maximum  = this.panel1.Width - this.ClientSize.Width - this.vScrollBar1.Width+5;
 			// Bar units per key press: the bar range divided by the number of panelStep moves the
 			// panel can make.
@@ -154,7 +154,7 @@ namespace ZalreDex
 				
 					break;
 				case (int)System.Windows.Forms.Keys.Right:	//right
-					// The vertical bar covers the plan's right edge, as in hScrollBar1.Maximum.
+					// As in hScrollBar1.Maximum, the vertical bar's width comes off how far the plan moves.
 					if(this.panel1.Left >= -this.panel1.Width+this.ClientSize.Width+this.vScrollBar1.Width+this.panelStep){
 						this.panel1.Left -= this.panelStep;
 						this.hScrollBar1.Value += this.hscrollBarStep;
