@@ -111,7 +111,7 @@ namespace Tests
 			Forms.Press(map, Keys.Down, 50);
 			Forms.Press(map, Keys.Right, 50);
 			Point edge = plan.Location;
-			Assert.True(edge.Y < 0 && plan.Bottom >= map.ClientSize.Height, edge.ToString());
+			Assert.True(edge.X < 0 && edge.Y < 0 && plan.Bottom >= map.ClientSize.Height, edge.ToString());
 			Forms.Press(map, Keys.Up, 50);
 			Forms.Press(map, Keys.Left, 50);
 			Assert.Equal(Point.Empty, plan.Location);

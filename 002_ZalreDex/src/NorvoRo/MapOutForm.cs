@@ -120,7 +120,7 @@ namespace NorvoRo
 			// 
 			// MapOutForm
 			// 
-			this.ClientSize = new System.Drawing.Size(458, 433);
+			this.ClientSize = new System.Drawing.Size(176, 180);
 			this.Controls.Add(this.vScrollBar1);
 			this.Controls.Add(this.hScrollBar1);
 			this.Controls.Add(this.panel1);
@@ -186,7 +186,8 @@ namespace NorvoRo
 
 					case (int)(Keys.Right):
 				{
-					if(panel1.Left>=-panel1.Width+this.ClientSize.Width+panelStep)
+					// As in hScrollBar1.Maximum, the vertical bar's width comes off how far the map moves.
+					if(panel1.Left>=-panel1.Width+this.ClientSize.Width+vScrollBar1.Width+panelStep)
 					{
 						panel1.Left = panel1.Left-panelStep;
 						hScrollBar1.Value = hScrollBar1.Value + hscrollBarStep;
