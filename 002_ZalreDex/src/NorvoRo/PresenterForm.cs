@@ -306,7 +306,9 @@ namespace NorvoRo
 		private void resetContent()
 		{
 			//读取照片
+			Image photo = pictureBox1.Image;
 			pictureBox1.Image = new Bitmap(Path.Combine(Manager.WORK_PATH, pi.getPhoto()));
+			photo.Dispose();
 			//读取标题
 			label1.Text = pi.getTitle();
 			//读取内容

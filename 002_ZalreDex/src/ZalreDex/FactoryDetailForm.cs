@@ -184,7 +184,9 @@ namespace ZalreDex
 		/// </summary>
 		private void resetContent(){
 			int y = 8;
+			Image logo = this.pictureBox1.Image;
 			this.pictureBox1.Image = new Bitmap(Path.Combine(Manager.WORK_PATH,this.fi.getLogo()));
+			logo.Dispose();
 			
 			this.pictureBox1.Location = new Point((this.ClientSize.Width-this.pictureBox1.Image.Width)/2,y);
 			this.pictureBox1.Size = new Size(this.pictureBox1.Image.Width,this.pictureBox1.Image.Height);
@@ -195,6 +197,7 @@ namespace ZalreDex
 			this.label1.Text = this.fi.getName();
 			int lineHeight = (int)g.MeasureString(label1.Text,f).Height;
 			int lineWidth  = (int)g.MeasureString(label1.Text,f).Width;
+			g.Dispose();
 			// Estimates wrapped lines: text 500px wide in a 208px label gives 500/208+1 = 3 lines.
 			int lineNum = lineWidth/label1.Width+1;
 			this.label1.Location  = new Point(this.label1.Left,y);

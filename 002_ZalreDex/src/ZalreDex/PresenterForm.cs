@@ -56,6 +56,7 @@ namespace ZalreDex
 			font = label2.Font;
 			int height = (int)g.MeasureString(label2.Text,font).Height;
 			int width = (int)g.MeasureString(label2.Text,font).Width;
+			g.Dispose();
 			// Estimates wrapped lines at the fixed label width, e.g. (150 + 16) / 96 + 1 = 2
 			// lines, so the height becomes two text heights.
 			int num = (width + 16)/label2.Width + 1;
@@ -254,12 +255,15 @@ namespace ZalreDex
 			label1.Size = new Size((int)(g.MeasureString(label1.Text,font).Width + 2), (int)g.MeasureString(label1.Text,font).Height);
 			label1.Left = (ClientSize.Width - pictureBox1.Left - label1.Width)/2;
 
+			Image photo = this.pictureBox1.Image;
 			this.pictureBox1.Image = new Bitmap(Path.Combine(Manager.WORK_PATH, pi.getPhoto()));
+			photo.Dispose();
 
 			label2.Text = pi.getTitle();
 			font = label2.Font;
 			int height = (int)g.MeasureString(label2.Text,font).Height;
 			int width = (int)g.MeasureString(label2.Text,font).Width;
+			g.Dispose();
 			int num = (width + 8)/label2.Width + 1;
 			label2.Size = new Size(label2.Width,num * height);
 			// Centres label2 between label1's bottom and textBox1's top, e.g. 32 + (112 - 32 - 32)
