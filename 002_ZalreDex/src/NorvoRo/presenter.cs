@@ -101,7 +101,7 @@ namespace NorvoRo
 				info = new PresenterInfo();
 				info.setName(dr["name"].ToString());
 				info.setTitle(dr["title"].ToString());
-				if(dr["photo"] != null)
+				if(dr["photo"] != DBNull.Value)
 				{
 					info.setPhoto(dr["photo"].ToString());
 				}

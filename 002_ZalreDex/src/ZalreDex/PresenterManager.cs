@@ -40,7 +40,7 @@ namespace ZalreDex
 				PresenterInfo pi = new PresenterInfo();
 				pi.setName(dr["name"].ToString());
 				pi.setTitle(dr["title"].ToString());
-				if(dr["photo"] != null)
+				if(dr["photo"] != DBNull.Value)
 				{
 					pi.setPhoto(dr["photo"].ToString());
 				}
