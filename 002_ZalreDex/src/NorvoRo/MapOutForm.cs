@@ -126,7 +126,7 @@ namespace NorvoRo
 			this.Controls.Add(this.panel1);
 			this.Menu = this.mainMenu1;
 			this.Text = "会场内部地图";
-			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.WinForm_KeyDown);
+			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MapOutForm_KeyDown);
 
 		}
 		#endregion
@@ -147,7 +147,7 @@ namespace NorvoRo
 		/// </summary>
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
-		private void WinForm_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void MapOutForm_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			switch(e.KeyValue)
 			{

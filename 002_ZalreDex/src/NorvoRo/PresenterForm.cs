@@ -172,7 +172,7 @@ namespace NorvoRo
 			this.Controls.Add(this.vScrollBar1);
 			this.Menu = this.mainMenu1;
 			this.Text = "讲师介绍";
-			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.WinForm_KeyDown);
+			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.PresenterForm_KeyDown);
 
 		}
 		#endregion
@@ -227,7 +227,7 @@ namespace NorvoRo
 		/// </summary>
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
-		private void WinForm_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void PresenterForm_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			switch(e.KeyValue)
 			{

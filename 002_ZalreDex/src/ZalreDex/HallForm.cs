@@ -113,7 +113,7 @@ namespace ZalreDex
 			this.Controls.Add(this.panel1);
 			this.MinimizeBox = false;
 			this.Text = "会场布局";
-			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.WinForm_KeyDown);
+			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HallForm_KeyDown);
 
 		}
 
@@ -123,7 +123,7 @@ namespace ZalreDex
 		}
 		
 
-		private void WinForm_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void HallForm_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			switch(e.KeyValue){
 				case (int)System.Windows.Forms.Keys.Down:	//down
