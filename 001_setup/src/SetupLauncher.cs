@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Diagnostics;
-using System.Windows;
 using Microsoft.Win32;
 using System.Windows.Forms;
 using System.Reflection;
@@ -26,14 +25,14 @@ namespace setup
 			{
 				// The .ini paths are quoted so folders containing spaces reach the manager as one
 				// argument; the manager's own path is the file name and is passed as it is.
-				Process p = Process.Start(appMgrPath, opennetcfPath == null ? "" : string.Format("\"{0}\"", opennetcfPath));
+				Process p = Process.Start(appMgrPath, string.Format("\"{0}\"", opennetcfPath));
 
 				//wait for the app manager to finish
 				do{}while(!p.HasExited);
 
 				// This starts only after the first manager process has exited, so the packages
 				// install in order.
-				Process.Start(appMgrPath, zalreDexPath == null ? "" : string.Format("\"{0}\"", zalreDexPath));
+				Process.Start(appMgrPath, string.Format("\"{0}\"", zalreDexPath));
 			}
 			else
 			{
