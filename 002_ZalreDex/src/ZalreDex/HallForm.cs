@@ -84,8 +84,7 @@ namespace ZalreDex
 			this.label1.Location = new System.Drawing.Point(0, 344);
 			this.label1.Size = new System.Drawing.Size(216, 88);
 			this.label1.Text = "会议召开时间：2005年6月23日-24日\r\n会议召开地点：中国大饭店大都会议厅\r\n地址：中国北京建国门外大街"
-				+"1号\r\n邮政编码: 100004\r\n电话：(86-10) 6505 2266\r\n传真：(86-10) 6505 0828"
-				+"";
+				+"1号\r\n邮政编码: 100004\r\n电话：(86-10) 6505 2266\r\n传真：(86-10) 6505 0828";
 			// 
 			// pictureBox1
 			// 
